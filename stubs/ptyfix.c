@@ -1,0 +1,31 @@
+/* Stand-in for a real serial port's modem-control lines: preloaded (LD_PRELOAD) into Mono so that
+ * SerialPort.Open works on the pseudo-terminal of the radio module stand-in. A pty refuses the
+ * modem-control ioctls with ENOTTY; for those four requests this reports success (TIOCMGET: no
+ * line set). Every other call, and every call that works, goes to the real ioctl. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, void *);
+    va_list args;
+    void *arg;
+    int result;
+
+    va_start(args, request);
+    arg = va_arg(args, void *);
+    va_end(args);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, void *))dlsym(RTLD_NEXT, "ioctl");
+    result = real_ioctl(fd, request, arg);
+    if (result == -1 && errno == ENOTTY &&
+        (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET && arg)
+            *(int *)arg = 0;
+        return 0;
+    }
+    return result;
+}
