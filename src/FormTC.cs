@@ -132,6 +132,26 @@ namespace TELVERA
         }
 
         /// <summary>
+        /// Calls port_DataReceived whenever the open port has bytes to read, until the form is
+        /// disposed. A port closed or reopened by the UI meanwhile only ends that one pass.
+        /// </summary>
+        private void PollReceived()
+        {
+            while (!IsDisposed)
+            {
+                try
+                {
+                    if (SerialPort.IsOpen && SerialPort.BytesToRead > 0)
+                        port_DataReceived(SerialPort, null);
+                }
+                catch (System.SystemException)
+                {
+                }
+                Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>
         /// Sends a text command up to 3 times. It busy-waits until the receive handler sets
         /// InputData. It returns the reply line, or "" when all 3 tries get no answer.
         /// </summary>
@@ -517,6 +537,14 @@ namespace TELVERA
                     testTimer.Enabled = true;
                     testTimer.Interval = 100;
                     testTimer.Elapsed += new System.Timers.ElapsedEventHandler(testTimer_Elapsed);
+                    // Mono's SerialPort never raises DataReceived, so there a background thread
+                    // calls its handler instead.
+                    if (Type.GetType("Mono.Runtime") != null)
+                    {
+                        Thread receiveThread = new Thread(new ThreadStart(PollReceived));
+                        receiveThread.IsBackground = true;
+                        receiveThread.Start();
+                    }
                     Initialize_Ports();
                 }
 
