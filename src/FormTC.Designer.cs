@@ -894,6 +894,7 @@ namespace TELVERA
             this.btnReset.TabIndex = 15;
             this.btnReset.Text = "Reset";
             this.btnReset.UseVisualStyleBackColor = true;
+            this.btnReset.Click += new System.EventHandler(this.buttonReset_Click);
             // 
             // groupBox1
             // 

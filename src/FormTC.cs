@@ -558,6 +558,7 @@ namespace TELVERA
                     btnWrite.Enabled = false;
                     btnTestStart.Enabled = false;
                     btnSend.Enabled = false;
+                    btnReset.Enabled = false;
                     btnReadWIO.Enabled = false;
                     // Setting the port name to COM1 before the rescan means the closed port no
                     // longer points at the module's port.
@@ -628,6 +629,7 @@ namespace TELVERA
                             btnRead.Enabled = true;
                             btnWrite.Enabled = true;
                             btnSend.Enabled = true;
+                            btnReset.Enabled = true;
                             Read_Module_Settings();
                             break;
                         }
@@ -646,6 +648,7 @@ namespace TELVERA
                         btnWrite.Enabled = false;
                         btnTestStart.Enabled = false;
                         btnSend.Enabled = false;
+                        btnReset.Enabled = false;
                         btnReadWIO.Enabled = false;
                         SerialPort.PortName = "COM1";       /* Need to clear configuration for some modules */
                         CboPort.Items.Clear();
