@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -5,6 +6,24 @@ namespace TELVERA.Tests
 {
     public class SpecialTests
     {
+        [Fact]
+        public void TerminalShowsTheReplyToATypedQueryOnSendAndOnEnter()
+        {
+            using (Harness h = new Harness().Connect())
+            {
+                TextBox command = h.Get<TextBox>("txtSendCmd");
+                command.Text = "ATCH";
+                h.Click("btnSend");
+                Assert.Equal("C", h.Text("lblResponse"));
+                Assert.Equal("", command.Text);
+
+                command.Text = "ATMY";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(command, new object[] { new KeyPressEventArgs((char)13) });
+                Assert.Equal("1000", h.Text("lblResponse"));
+            }
+        }
+
         [Fact]
         public void ResetAnsweredYesSendsATREAndNoSendsNothing()
         {
