@@ -36,7 +36,9 @@ namespace TELVERA
         // The DataReceived Event is fired when data is received on the port.
         private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            byte[] inbuffer = new byte[50];
+            // Room for the longest frame the length byte can give: 3 header bytes, 255 payload
+            // bytes and the checksum.
+            byte[] inbuffer = new byte[259];
             String readStrData = "";
 
             try
@@ -279,8 +281,8 @@ namespace TELVERA
                     InputData = "OK";
                     lblBaseValue.Text = "-" + baseNum.ToString() + " dBM";
                     // Maps 40..100 onto 100..4 percent, in steps of 1.6 per dBm. For example 40
-                    // gives 100, 70 gives 100 - 48 = 52, and 100 gives 4.
-                    pbarRXBase.Value = 100 - (((baseNum - 40) * 16) / 10);
+                    // gives 100, 70 gives 100 - 48 = 52, and 100 gives 4; 104 and past give 0.
+                    pbarRXBase.Value = Math.Max(0, 100 - (((baseNum - 40) * 16) / 10));
                     pbarRXBase.ForeColor = System.Drawing.Color.Red;
 
                     // Colours: below 81 is green, 81..89 is yellow, and 90 or more stays red.
@@ -323,7 +325,7 @@ namespace TELVERA
                     lblRemoteValue.Text = "-" + remoteNum.ToString() + " dBM";
                     // Same scale as the base bar: for example remote value 85 gives 100 - 72 = 28
                     // percent, shown yellow.
-                    pbarRXRemote.Value = 100 - (((remoteNum - 40) * 16) / 10);
+                    pbarRXRemote.Value = Math.Max(0, 100 - (((remoteNum - 40) * 16) / 10));
                     pbarRXRemote.ForeColor = System.Drawing.Color.Red;
                     if (remoteNum < 90 && remoteNum > 80)
                         pbarRXRemote.ForeColor = System.Drawing.Color.Yellow;
@@ -684,7 +686,9 @@ namespace TELVERA
                         revBuffer = GetModuleData("ATMY\r");
                         // Only the last two hex digits form the unit address. For example "10FA"
                         // gives "FA", which is 250.
-                        revBuffer = revBuffer.Substring(revBuffer.Length - 2);
+                        // A reply shorter than two digits is kept whole, and an empty one is a
+                        // FormatException below.
+                        revBuffer = revBuffer.Substring(Math.Max(0, revBuffer.Length - 2));
                         tempInt = int.Parse(revBuffer, System.Globalization.NumberStyles.HexNumber);
                         txtUnitAddress.Text = tempInt.ToString();
                         /* Get the Index to the preselected Baud Rate that's readsettinged from unit */
@@ -757,9 +761,9 @@ namespace TELVERA
                     btnRead.Enabled = true;
                     btnWrite.Enabled = true;
 
-                    // I/O reading and testing are enabled only for base roles. rdoBasePTT is not
-                    // in this check, although the start handlers accept it.
-                    if (rdoWirelessBase.Checked || rdoPTPBase.Checked)
+                    // I/O reading and testing are enabled only for the base roles that their start
+                    // handlers accept.
+                    if (rdoWirelessBase.Checked || rdoBasePTT.Checked)
                     {
                         btnReadWIO.Enabled = true;
                         btnTestStart.Enabled = true;
@@ -1122,9 +1126,9 @@ namespace TELVERA
                     if (addr == 0)
                     {
                         byteCount = ioMessage[2];
-                        // The payload length minus 6 is the number of sample bytes. They are
-                        // copied from index 9 (local) or 19 (remote).
-                        for (int i = 0; i < (byteCount - 6); i++)
+                        // The payload length minus 6 is the number of sample bytes. Up to 30 of
+                        // them are copied from index 9 (local) or 19 (remote).
+                        for (int i = 0; i < (byteCount - 6) && i < AD.Length; i++)
                         {
                             AD[i] = ioMessage[i + 9];
                         }
@@ -1132,7 +1136,7 @@ namespace TELVERA
                     else
                     {
                         byteCount = rxMessage[2];
-                        for (int i = 0; i < (byteCount - 6); i++)
+                        for (int i = 0; i < (byteCount - 6) && i < AD.Length; i++)
                         {
                             AD[i] = rxMessage[i + 19];
                         }

@@ -33,8 +33,11 @@ namespace TELVERA
             mainForm.rbToggleOutputs.Enabled = false;
             mainForm.txtTestAddr.Enabled = false;
 
-            // The address text is read as a decimal number from 0 to 255.
-            byte address = byte.Parse(mainForm.txtTestAddr.Text);
+            // The address text is read as a decimal number from 0 to 255. Any other text runs no
+            // test pass, so only the base reading below is taken and the boxes are enabled again.
+            byte address;
+            if (!byte.TryParse(mainForm.txtTestAddr.Text, out address))
+                stopTesting = true;
 
             // Runs until StopTesting is called; the flag is checked once per pass, so a stop takes
             // effect only after the current cycle ends, up to about two seconds in toggle mode.
@@ -105,10 +108,10 @@ namespace TELVERA
         {
             msg = msg.Replace(" ", "");
             // Spaces are removed first, so two characters make one byte: "0A 1F" gives {0x0A,
-            // 0x1F}.
-            byte[] comBuffer = new byte[msg.Length / 2];
+            // 0x1F}. An odd last digit makes a byte of its own: "0A 1F 3" gives {0x0A, 0x1F, 0x03}.
+            byte[] comBuffer = new byte[(msg.Length + 1) / 2];
             for (int i = 0; i < msg.Length; i += 2)
-                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, Math.Min(2, msg.Length - i)), 16);
             return comBuffer;
         }
     }

@@ -131,6 +131,7 @@ namespace RadioStub
         public Dictionary<int, Module> Remotes = new Dictionary<int, Module>();
         public int Rssi = 60;                   // the link's signal strength, in -dBm
         public string PortName;
+        public string Unanswered;               // a text command whose reply is lost, such as "ATMY"
         public string Device;
 
         int master = -1, slave = -1;
@@ -265,6 +266,8 @@ namespace RadioStub
         /// <summary>A text command: "AT" then the command, and a hex parameter for a setting.</summary>
         void Command(string line)
         {
+            if (line == Unanswered)
+                return;
             if (line == "ATCN")
             {
                 Send("OK\r");
@@ -371,7 +374,7 @@ namespace RadioStub
             Send(Encoding.ASCII.GetBytes(reply));
         }
 
-        void Send(byte[] reply)
+        public void Send(byte[] reply)
         {
             write(master, reply, (IntPtr)reply.Length);
         }

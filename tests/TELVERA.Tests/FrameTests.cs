@@ -29,6 +29,24 @@ namespace TELVERA.Tests
         }
 
         [Fact]
+        public void AFrameLongerThan46BytesIsReceivedWhole()
+        {
+            using (Harness h = new Harness().Connect())
+            {
+                // A local DB reply of 85, then noise up to the length byte's 0x3C.
+                byte[] frame = new byte[0x3C + 4];
+                frame[0] = 0x7E;
+                frame[2] = 0x3C;
+                frame[3] = 0x88;
+                frame[8] = 85;
+                h.Module.Send(frame);
+                Assert.True(Harness.Until(2, () => h.Get<byte[]>("rxMessage")[2] == 0x3C));
+                h.Form.Display_Test_Data("base");
+                Assert.Equal("-85 dBM", h.Text("lblBaseValue"));
+            }
+        }
+
+        [Fact]
         public void DisplayTestDataClampsAndColoursTheBaseValue()
         {
             using (Harness h = new Harness())
@@ -44,6 +62,7 @@ namespace TELVERA.Tests
                     new object[] { 89, "-89 dBM", 22, Color.Yellow },
                     new object[] { 90, "-90 dBM", 20, Color.Red },
                     new object[] { 100, "-100 dBM", 4, Color.Red },
+                    new object[] { 105, "-105 dBM", 0, Color.Red },
                     new object[] { 110, "-- dBM", 0, null },
                     new object[] { 0, "-- dBM", 0, null },
                 };
@@ -69,6 +88,9 @@ namespace TELVERA.Tests
                 rx[18] = 20;
                 h.Form.Display_Test_Data("remote");
                 Assert.Equal("-40 dBM", h.Text("lblRemoteValue"));
+                rx[18] = 105;
+                h.Form.Display_Test_Data("remote");
+                Assert.Equal(0, h.Get<ProgressBar>("pbarRXRemote").Value);
 
                 rx[2] = 0x0F;
                 rx[17] = 4;

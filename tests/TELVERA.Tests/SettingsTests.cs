@@ -23,6 +23,23 @@ namespace TELVERA.Tests
                 Assert.True(h.Get<RadioButton>("rdoBasePTT").Checked);
                 Assert.Equal("10", h.Text("txtSleepTime"));
                 Assert.True(h.Get<CheckBox>("chkSleepEnable").Checked);
+                Assert.True(h.Get<Button>("btnReadWIO").Enabled);
+                Assert.True(h.Get<Button>("btnTestStart").Enabled);
+
+                // No answer to ATMY is an error, and the module leaves command mode for Get WIO.
+                h.Module.Unanswered = "ATMY";
+                Assert.Equal("Data Read Error, try again", h.Answer("OK", () => h.Click("btnRead")));
+                h.Click("btnReadWIO");
+                Assert.Equal("ADC", h.Text("cboBit1"));
+
+                // A point-to-point base is not in API mode, so it gets no I/O or test.
+                h.Module.Unanswered = null;
+                h.Module.Settings["AP"] = 0;
+                h.Module.Settings["MY"] = 0x1000;
+                h.Click("btnRead");
+                Assert.True(h.Get<RadioButton>("rdoPTPBase").Checked);
+                Assert.False(h.Get<Button>("btnReadWIO").Enabled);
+                Assert.False(h.Get<Button>("btnTestStart").Enabled);
 
                 h.Module.Settings["BD"] = 0x0A;     // answered as "A", which is no decimal index
                 Assert.Equal("Data Read Error, try again", h.Answer("OK", () => h.Click("btnRead")));

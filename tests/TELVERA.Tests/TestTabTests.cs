@@ -26,6 +26,13 @@ namespace TELVERA.Tests
                 h.Click("btnTestStart");
                 Assert.True(Harness.Until(5, () => h.Text("lblRemoteValue") == "No Remote Response" && h.Text("lblBaseValue") == "-- dBM"));
                 h.Click("btnTestStop");
+
+                // An address that is no number from 0 to 255 runs no test and enables the boxes again.
+                h.Get<TextBox>("txtTestAddr").Text = "x";
+                h.Click("btnTestStart");
+                Assert.True(h.Get<System.Threading.Thread>("threadTestWIO").Join(5000));
+                Assert.True(h.Get<TextBox>("txtTestAddr").Enabled);
+                Assert.True(h.Get<RadioButton>("rbRSSI").Enabled);
             }
         }
 
