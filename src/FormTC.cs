@@ -691,7 +691,7 @@ namespace TELVERA
                         revBuffer = revBuffer.Substring(Math.Max(0, revBuffer.Length - 2));
                         tempInt = int.Parse(revBuffer, System.Globalization.NumberStyles.HexNumber);
                         txtUnitAddress.Text = tempInt.ToString();
-                        /* Get the Index to the preselected Baud Rate that's readsettinged from unit */
+                        /* Get the Index to the preselected Baud Rate that's read from unit */
 
                         cboBaudRate.Text = BaudRates[int.Parse(GetModuleData("ATBD\r"))];
                         /* Get the Mode for the Module */
@@ -1502,7 +1502,7 @@ namespace TELVERA
                         {
                             byteCount = 0x10;
                         }
-/* Set and clear the Data Readsettingeld */
+/* Set and clear the Data Field */
                         lblData1.Text = "n/a";
  
                         GetModuleData(BuildAPICommand(addr, byteCount, "D0", value));
@@ -1541,7 +1541,7 @@ namespace TELVERA
                             byteCount = 0x10;
                         }
 
-                        /* Set and clear the Data Readsettingeld */
+                        /* Set and clear the Data Field */
                         lblData2.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D1", value));
@@ -1579,7 +1579,7 @@ namespace TELVERA
                             byteCount = 0x10;
                         }
 
-                        /* Set and clear the Data Readsettingeld */
+                        /* Set and clear the Data Field */
                         lblData3.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D2", value));
@@ -1616,7 +1616,7 @@ namespace TELVERA
                             byteCount = 0x10;
                         }
 
-                        /* Set and clear the Data Readsettingeld */
+                        /* Set and clear the Data Field */
                         lblData4.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D3", value));
@@ -1655,7 +1655,7 @@ namespace TELVERA
                             byteCount = 0x10;
                         }
 
-                        /* Set and clear the Data Readsettingeld */
+                        /* Set and clear the Data Field */
                         lblData5.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D4", value));
