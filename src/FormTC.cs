@@ -1047,15 +1047,15 @@ namespace TELVERA
                             dataOffset = 18;
                         }
 
-                        GetModuleData(BuildAPICommand(addr, byteCount, "D0", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, byteCount, "D0", 0x00));
                         cboBit1.Text = GetIOType(rxMessage[dataOffset]);
-                        GetModuleData(BuildAPICommand(addr, byteCount, "D1", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, byteCount, "D1", 0x00));
                         cboBit2.Text = GetIOType(rxMessage[dataOffset]);
-                        GetModuleData(BuildAPICommand(addr, byteCount, "D2", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, byteCount, "D2", 0x00));
                         cboBit3.Text = GetIOType(rxMessage[dataOffset]);
-                        GetModuleData(BuildAPICommand(addr, byteCount, "D3", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, byteCount, "D3", 0x00));
                         cboBit4.Text = GetIOType(rxMessage[dataOffset]);
-                        GetModuleData(BuildAPICommand(addr, byteCount, "D4", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, byteCount, "D4", 0x00));
 
                         // Pin D4 set as ADC is shown as a temperature input, defaulting to °F.
                         if (GetIOType(rxMessage[dataOffset]) == "ADC")
@@ -1118,7 +1118,7 @@ namespace TELVERA
                     if (cboBit1.Text == "DO")
                         lblData1.Text = "OUTPUT";
 
-                    GetModuleData(BuildAPICommand(addr, byteCount, "IS", (byte)0x00));
+                    GetModuleData(BuildAPICommand(addr, byteCount, "IS", 0x00));
                     // The 300 ms sleep gives the I/O reply, which lands in ioMessage, time to
                     // arrive. GetModuleData only waits on rxMessage.
                     ResetTimer(3);
@@ -1277,7 +1277,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1289,7 +1289,7 @@ namespace TELVERA
                         }
 
                         if (cbOut1.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D0", value));
 
@@ -1302,7 +1302,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
                         if (addr == 0)
                         {
                             byteCount = 5;
@@ -1313,7 +1313,7 @@ namespace TELVERA
                         }
 
                         if (cbOut2.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D1", value));
 
@@ -1326,7 +1326,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1339,7 +1339,7 @@ namespace TELVERA
 
 
                         if (cbOut3.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D2", value));
 
@@ -1352,7 +1352,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1364,7 +1364,7 @@ namespace TELVERA
                         }
 
                         if (cbOut4.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D3", value));
 
@@ -1377,7 +1377,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1389,7 +1389,7 @@ namespace TELVERA
                         }
 
                         if (cbOut5.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D4", value));
 
@@ -1402,7 +1402,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1414,7 +1414,7 @@ namespace TELVERA
                         }
 
                         if (cbOut6.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         // Relays 6 to 8 drive D5 to D7 the same way as the other relays. There is
                         // no type combo box for these pins.
@@ -1429,7 +1429,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1441,7 +1441,7 @@ namespace TELVERA
                         }
 
                         if (cbOut7.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D6", value));
 
@@ -1454,7 +1454,7 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;
+                        byte value = 0x04;
 
                         if (addr == 0)
                         {
@@ -1466,7 +1466,7 @@ namespace TELVERA
                         }
 
                         if (cbOut8.Checked)
-                            value = (byte)0x05;
+                            value = 0x05;
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D7", value));
 
@@ -1483,16 +1483,16 @@ namespace TELVERA
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
                         /* Pin D0 is dedicated to Output in a VALTAREX module. D6 is dedicated OT for PTT base */
-                        byte value = (byte)0x04;            /* Output */
+                        byte value = 0x04;            /* Output */
 
                         // Text not in the list, such as "?", leaves the value at 4, so the pin is
                         // set as output.
                         if (cboBit1.Text == "DO")
-                            value = (byte)0x04;             /* Output */
+                            value = 0x04;             /* Output */
                         if (cboBit1.Text == "DI")
-                            value = (byte)0x03;             /* Input  */
+                            value = 0x03;             /* Input  */
                         if (cboBit1.Text == "ADC")
-                            value = (byte)0x02;             /* ADC */
+                            value = 0x02;             /* ADC */
 
                         if (addr == 0)
                         {
@@ -1506,7 +1506,7 @@ namespace TELVERA
                         lblData1.Text = "n/a";
  
                         GetModuleData(BuildAPICommand(addr, byteCount, "D0", value));
-                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", 0x00));
                         // The relay checkbox is usable only while the pin is an output, which is
                         // 4.
                         if (value == 4)
@@ -1523,14 +1523,14 @@ namespace TELVERA
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
                         /* Pin D0 is dedicated to Output in a VALTAREX module. D6 is dedicated OT for PTT base */
-                        byte value = (byte)0x04;    /* Output */
+                        byte value = 0x04;    /* Output */
 
                         if (cboBit2.Text == "DO")
-                            value = (byte)0x04;             /* Output */
+                            value = 0x04;             /* Output */
                         if (cboBit2.Text == "DI")
-                            value = (byte)0x03;             /* Input  */
+                            value = 0x03;             /* Input  */
                         if (cboBit2.Text == "ADC")
-                            value = (byte)0x02;             /* ADC */
+                            value = 0x02;             /* ADC */
 
                         if (addr == 0)
                         {
@@ -1545,7 +1545,7 @@ namespace TELVERA
                         lblData2.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D1", value));
-                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", 0x00));
                         if (value == 4)
                             cbOut2.Enabled = true;
                         else
@@ -1561,14 +1561,14 @@ namespace TELVERA
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
                         /* Pin D0 is dedicated to Output in a VALTAREX module. D6 is dedicated OT for PTT base */
-                        byte value = (byte)0x04;    /* Output */
+                        byte value = 0x04;    /* Output */
 
                         if (cboBit3.Text == "DO")
-                            value = (byte)0x04;             /* Output */
+                            value = 0x04;             /* Output */
                         if (cboBit3.Text == "DI")
-                            value = (byte)0x03;             /* Input  */
+                            value = 0x03;             /* Input  */
                         if (cboBit3.Text == "ADC")
-                            value = (byte)0x02;             /* ADC */
+                            value = 0x02;             /* ADC */
 
                         if (addr == 0)
                         {
@@ -1583,7 +1583,7 @@ namespace TELVERA
                         lblData3.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D2", value));
-                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", 0x00));
                         if (value == 4)
                             cbOut3.Enabled = true;
                         else
@@ -1598,14 +1598,14 @@ namespace TELVERA
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
                         /* Pin D0 is dedicated to Output in a VALTAREX module. D6 is dedicated OT for PTT base */
-                        byte value = (byte)0x04;    /* Output */
+                        byte value = 0x04;    /* Output */
 
                         if (cboBit4.Text == "DO")
-                            value = (byte)0x04;             /* Output */
+                            value = 0x04;             /* Output */
                         if (cboBit4.Text == "DI")
-                            value = (byte)0x03;             /* Input  */
+                            value = 0x03;             /* Input  */
                         if (cboBit4.Text == "ADC")
-                            value = (byte)0x02;             /* ADC */
+                            value = 0x02;             /* ADC */
 
                         if (addr == 0)
                         {
@@ -1620,7 +1620,7 @@ namespace TELVERA
                         lblData4.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D3", value));
-                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", 0x00));
                         if (value == 4)
                             cbOut4.Enabled = true;
                         else
@@ -1639,12 +1639,12 @@ namespace TELVERA
                     {
                         byte addr = byte.Parse(txtIOAddr.Text);
                         byte byteCount;
-                        byte value = (byte)0x04;          /* Output */
+                        byte value = 0x04;          /* Output */
 
                         if (cboBit5.Text == "DO")
-                            value = (byte)0x04;           /* Output */
+                            value = 0x04;           /* Output */
                         if (cboBit5.Text == "°C" || cboBit5.Text == "°F")
-                            value = (byte)0x02;           /* ADC */
+                            value = 0x02;           /* ADC */
 
                         if (addr == 0)
                         {
@@ -1659,7 +1659,7 @@ namespace TELVERA
                         lblData5.Text = "n/a";
 
                         GetModuleData(BuildAPICommand(addr, byteCount, "D4", value));
-                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", (byte)0x00));
+                        GetModuleData(BuildAPICommand(addr, --byteCount, "WR", 0x00));
                         if (value == 4)
                             cbOut5.Enabled = true;
                         else

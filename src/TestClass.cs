@@ -47,13 +47,13 @@ namespace TELVERA
                 // cycle.
                 if (mainForm.rbRSSI.Checked)
                 {                    
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)address, (byte)15, "DB", (byte)0));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(address, 15, "DB", 0));
                     mainForm.Display_Test_Data("remote");
                     Thread.Sleep(30);
 
                     // Address 0 is used here for the base, while the remote uses the address typed
                     // by the operator.
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)0, (byte)4, "DB", (byte)0));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(0, 4, "DB", 0));
                     mainForm.Display_Test_Data("base");
                     Thread.Sleep(100);
                 }
@@ -61,29 +61,29 @@ namespace TELVERA
                 if (mainForm.rbToggleOutputs.Checked)
                 {
                     //Toggle outputs    (Turn ON)
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)address, (byte)16, "IO", 255));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(address, 16, "IO", 255));
                     mainForm.Display_Test_Data("remote");
                     mainForm.Display_Test_Data("picked");
                     
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)0, (byte)4, "DB", (byte)0));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(0, 4, "DB", 0));
                     mainForm.Display_Test_Data("base");
                                         
                     Thread.Sleep(1000);
 
                     //Toggle outputs    (Turn OFF)
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)address, (byte)16, "IO", (byte)0));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(address, 16, "IO", 0));
                     mainForm.Display_Test_Data("remote");
                     mainForm.Display_Test_Data("released");
                     
-                    mainForm.GetModuleData(mainForm.BuildAPICommand((byte)0, (byte)4, "DB", (byte)0));
+                    mainForm.GetModuleData(mainForm.BuildAPICommand(0, 4, "DB", 0));
                     mainForm.Display_Test_Data("base");
 
                     Thread.Sleep(1000);
                 }
             }
             //Get base RSSI after last test
-            mainForm.GetModuleData(mainForm.BuildAPICommand((byte)0, (byte)4, "DB", (byte)0));
-            mainForm.GetModuleData(mainForm.BuildAPICommand((byte)0, (byte)4, "DB", (byte)0));           
+            mainForm.GetModuleData(mainForm.BuildAPICommand(0, 4, "DB", 0));
+            mainForm.GetModuleData(mainForm.BuildAPICommand(0, 4, "DB", 0));           
             mainForm.Display_Test_Data("base");
 
             // Enable Test selection boxes
@@ -111,7 +111,7 @@ namespace TELVERA
             // 0x1F}. An odd last digit makes a byte of its own: "0A 1F 3" gives {0x0A, 0x1F, 0x03}.
             byte[] comBuffer = new byte[(msg.Length + 1) / 2];
             for (int i = 0; i < msg.Length; i += 2)
-                comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, Math.Min(2, msg.Length - i)), 16);
+                comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, Math.Min(2, msg.Length - i)), 16);
             return comBuffer;
         }
     }
