@@ -129,7 +129,7 @@ namespace TELVERA
                 // kept. A second reply that arrives in the same burst is lost.
                 SerialPort.DiscardInBuffer();
             }
-            catch(Exception ex)
+            catch(Exception)
             {}
         }
 
@@ -220,11 +220,11 @@ namespace TELVERA
             {
                 SerialPort.Write(data, 0, data.Length);
             }
-            catch( System.IO.IOException e)
+            catch( System.IO.IOException)
             {
                 System.Windows.Forms.MessageBox.Show("Write Error IO");
             }
-            catch (System.TimeoutException e)
+            catch (System.TimeoutException)
             {
                 System.Windows.Forms.MessageBox.Show("Write Error timeout");
             }
@@ -735,7 +735,7 @@ namespace TELVERA
                         else
                             chkSleepEnable.Checked = false;          
                     }
-                    catch (System.FormatException ex)
+                    catch (System.FormatException)
                     {
                         System.Windows.Forms.MessageBox.Show("Data Read Error, try again");
                     }

@@ -98,7 +98,7 @@ namespace TELVERA
             // Each byte takes three characters, two hex digits and a space, so 0x0A becomes "0A ".
             StringBuilder builder = new StringBuilder(comByte.Length * 3);
             foreach (byte data in comByte)
-                builder.Append(Convert.ToString(data, 16).PadLeft(2, '0').PadRight(3, ' ')).ToString();
+                builder.Append(Convert.ToString(data, 16).PadLeft(2, '0').PadRight(3, ' '));
             // Hex digits are shown in uppercase.
             return builder.ToString().ToUpper();
         }
