@@ -357,7 +357,7 @@ namespace TELVERA
             /* Clear ports */
             CboPort.Items.Clear();
             bool PortExists;
-            for (double count = 1; count <= 255; count++)
+            for (int count = 1; count <= 255; count++)
             {
                 PortExists = true;
                 try
