@@ -503,7 +503,7 @@ namespace TELVERA
         /// </summary>
         void testTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < TickCounter.Length; i++)
             {
                 if (TickCounter[i] < 65535)
                 {
@@ -579,7 +579,7 @@ namespace TELVERA
                     // Take the selected port
                     SerialPort.PortName = CboPort.Text;
                     // Cycle through the baud rates until connected
-                    for (count = 0; count < 8; count++)
+                    for (count = 0; count < BaudRates.Length; count++)
                     {
                         int Baudindex = 0;
                         if (count <= 3)
@@ -637,9 +637,9 @@ namespace TELVERA
                         }
                     }
 
-                    // count reaches 8 only when no baud rate got "OK", because a success breaks
-                    // out earlier.
-                    if (count == 8)
+                    // count reaches BaudRates.Length only when no baud rate got "OK", because a
+                    // success breaks out earlier.
+                    if (count == BaudRates.Length)
                     {
                         System.Windows.Forms.MessageBox.Show("No VALTAREX Module found");
                         if (SerialPort.IsOpen)
@@ -848,7 +848,7 @@ namespace TELVERA
 
                     // Sends the index of the chosen rate, not the rate itself. For example 19200
                     // sends ATBD4. A rate not in the list sends nothing.
-                    for(BaudIndex = 0; BaudIndex < 8; BaudIndex++)
+                    for(BaudIndex = 0; BaudIndex < BaudRates.Length; BaudIndex++)
                     {
                         if (BaudRates[BaudIndex] == cboBaudRate.Text)
                             GetModuleData("ATBD" + BaudIndex.ToString() + "\r");
