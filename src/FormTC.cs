@@ -1143,7 +1143,7 @@ namespace TELVERA
                     }
 
                     int count = 0;
-                    byte[] test = new byte[2];
+                    byte[] sample = new byte[2];
                     ushort val = 0;
                     double d1, d2, d3, d4, d5, cTemp, fTemp;
                 switch( cboBit1.Text)
@@ -1155,13 +1155,13 @@ namespace TELVERA
                         lblData1.Text = "INPUT";
                         break;
                     case "ADC":
-                        test[0] = AD[4 + count * 2];
-                        test[1] = AD[5 + count * 2];
+                        sample[0] = AD[4 + count * 2];
+                        sample[1] = AD[5 + count * 2];
                         // Samples are big-endian. On little-endian hosts the pair is swapped
                         // before ToUInt16. For example bytes 02 00 give 512.
                         if (System.BitConverter.IsLittleEndian)
-                            Array.Reverse(test);     /* Little endian - Intel reverses order .....!  */
-                        val = BitConverter.ToUInt16(test, 0);
+                            Array.Reverse(sample);     /* Little endian - Intel reverses order .....!  */
+                        val = BitConverter.ToUInt16(sample, 0);
                         // One count is 3.3 / 1024 volts. For example 512 gives 1.65 VDC and 1023
                         // gives about 3.30.
                         d1 = val * 0.00322265625;    /* div 1024 * 3.3  .... cast val to a double */
@@ -1181,11 +1181,11 @@ namespace TELVERA
                         lblData2.Text = "INPUT";
                         break;
                     case "ADC":
-                        test[0] = AD[4 + count * 2];
-                        test[1] = AD[5 + count * 2];
+                        sample[0] = AD[4 + count * 2];
+                        sample[1] = AD[5 + count * 2];
                         if (System.BitConverter.IsLittleEndian)
-                            Array.Reverse(test);     /* Little endian - Intel reverses order .....!  */
-                        val = BitConverter.ToUInt16(test, 0);
+                            Array.Reverse(sample);     /* Little endian - Intel reverses order .....!  */
+                        val = BitConverter.ToUInt16(sample, 0);
                         d2 = val * 0.00322265625;    /* div 1024 * 3.3  .... cast val to a double */
                         lblData2.Text = d2.ToString("n2") + " VDC";
                         count++;
@@ -1203,11 +1203,11 @@ namespace TELVERA
                         lblData3.Text = "INPUT";
                         break;
                     case "ADC":
-                        test[0] = AD[4 + count * 2];
-                        test[1] = AD[5 + count * 2];
+                        sample[0] = AD[4 + count * 2];
+                        sample[1] = AD[5 + count * 2];
                         if (System.BitConverter.IsLittleEndian)
-                            Array.Reverse(test);     /* Little endian - Intel reverses order .....!  */
-                        val = BitConverter.ToUInt16(test, 0);
+                            Array.Reverse(sample);     /* Little endian - Intel reverses order .....!  */
+                        val = BitConverter.ToUInt16(sample, 0);
                         d3 = val * 0.00322265625;    /* div 1024 * 3.3  .... cast val to a double */
                         lblData3.Text = d3.ToString("n2") + " VDC";
                         count++;
@@ -1225,11 +1225,11 @@ namespace TELVERA
                         lblData4.Text = "INPUT";
                         break;
                     case "ADC":
-                        test[0] = AD[4 + count * 2];
-                        test[1] = AD[5 + count * 2];
+                        sample[0] = AD[4 + count * 2];
+                        sample[1] = AD[5 + count * 2];
                         if (System.BitConverter.IsLittleEndian)
-                            Array.Reverse(test);     /* Little endian - Intel reverses order .....!  */
-                        val = BitConverter.ToUInt16(test, 0);
+                            Array.Reverse(sample);     /* Little endian - Intel reverses order .....!  */
+                        val = BitConverter.ToUInt16(sample, 0);
                         d4 = val * 0.00322265625;    /* div 1024 * 3.3  .... cast val to a double */
                         lblData4.Text = d4.ToString("n2") + " VDC";
                         count++;
@@ -1245,11 +1245,11 @@ namespace TELVERA
                         break;
                     case "°C":
                     case "°F":
-                        test[0] = AD[4 + count * 2];
-                        test[1] = AD[5 + count * 2];
+                        sample[0] = AD[4 + count * 2];
+                        sample[1] = AD[5 + count * 2];
                         if (System.BitConverter.IsLittleEndian)
-                            Array.Reverse(test);     /* Little endian - Intel reverses order .....!  */
-                        val = BitConverter.ToUInt16(test, 0);
+                            Array.Reverse(sample);     /* Little endian - Intel reverses order .....!  */
+                        val = BitConverter.ToUInt16(sample, 0);
                         d5 = val * 0.00322265625;    /* div 1024 * 3.3  .... cast val to a double */
                        // 10 mV per degree with a 0.5 V offset. For example 0.75 V gives 25 °C, and
                        // 1.8 × 25 + 32 = 77 °F.
