@@ -17,7 +17,7 @@ namespace TELVERA
     {
         const String password = "password";
 
-        System.Timers.Timer testTimer = new System.Timers.Timer();
+        System.Timers.Timer tickTimer = new System.Timers.Timer();
         
         String InputData = String.Empty;
         byte[] rxMessage = new byte[50];
@@ -501,7 +501,7 @@ namespace TELVERA
         /// Runs every 100 ms on a thread-pool thread. Each of the 4 counters is capped at 65535, so
         /// a counter left running does not grow without limit.
         /// </summary>
-        void testTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        void tickTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             for (int i = 0; i < TickCounter.Length; i++)
             {
@@ -536,9 +536,9 @@ namespace TELVERA
                 {
                     // The elapsed handler is attached after Enabled is set. Ticks before the
                     // handler is attached are not counted.
-                    testTimer.Enabled = true;
-                    testTimer.Interval = 100;
-                    testTimer.Elapsed += new System.Timers.ElapsedEventHandler(testTimer_Elapsed);
+                    tickTimer.Enabled = true;
+                    tickTimer.Interval = 100;
+                    tickTimer.Elapsed += new System.Timers.ElapsedEventHandler(tickTimer_Elapsed);
                     // Mono's SerialPort never raises DataReceived, so there a background thread
                     // calls its handler instead.
                     if (Type.GetType("Mono.Runtime") != null)
