@@ -709,8 +709,7 @@ namespace TELVERA
 
                         if (baseModule)
                         {
-                            String tempStr = GetModuleData("ATD7\r");
-                            if (tempStr == "1")
+                            if (GetModuleData("ATD7\r") == "1")
                                 rdoBasePTT.Checked = true;
                             else
                                 rdoWirelessBase.Checked = true;
